@@ -1,0 +1,9 @@
+/// <summary>
+/// XY covers both axes together.
+/// </summary>
+public enum Axis
+{
+	X,
+	Y,
+	XY
+}

@@ -1,0 +1,8 @@
+/// <summary>
+/// Two-valued flare sign.
+/// </summary>
+public enum FlareType
+{ 
+    Negative, 
+    Positive 
+}

@@ -1,0 +1,9 @@
+/// <summary>
+/// Names which transform component a value applies to.
+/// </summary>
+public enum TransformProperty
+{
+	POSITION,
+	ROTATION,
+	SCALE
+}

@@ -1,0 +1,17 @@
+using UnityEngine;
+
+namespace UnityStandardAssets.ImageEffects
+{
+	/// <summary>
+	/// Values are explicit, so reordering keeps any saved integers mapped to the same mode.
+	/// </summary>
+	public enum AAMode {
+		FXAA2 = 0,
+		FXAA3Console = 1,
+		FXAA1PresetA = 2,
+		FXAA1PresetB = 3,
+		NFAA = 4,
+		SSAA = 5,
+		DLAA = 6,
+	}
+}

@@ -1,0 +1,26 @@
+using UnityEngine;
+
+public class cmplt : MonoBehaviour {
+
+	// Use this for initialization
+	void Start () {
+	
+	}
+	
+	// Update is called once per frame
+	void Update () {
+	
+	}
+	/// <summary>
+	/// Only a collider tagged "Cmpt" loads the settings scene; every other hit just logs.
+	/// </summary>
+	void OnCollisionEnter(Collision Cube)
+	{
+		Debug.Log("Error...");
+		if(Cube.gameObject.tag=="Cmpt")
+		{
+			Application.LoadLevel("SettingsPage");
+		}
+
+	}
+}
