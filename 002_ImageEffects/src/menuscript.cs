@@ -7,9 +7,9 @@ public class menuscript : MonoBehaviour {
 	}
 	public void Play()
 	{
-		// Loading.levelName must be set before the Loading scene starts, since that scene reads it
+		// LoadingMenu.Levelname must be set before the Loading scene starts, since that scene reads it
 		// to know which level to load next.
-		Loading.levelName= "SelectCharacter";
+		LoadingMenu.Levelname= "SelectCharacter";
 		Application.LoadLevel("Loading");
 	}
 	public void Settings()
@@ -26,12 +26,12 @@ public class menuscript : MonoBehaviour {
 	}
 	public void Retry()
 	{
-		Loading.levelName= "gameWorking";
+		LoadingMenu.Levelname= "gameWorking";
 		Application.LoadLevel("Loading");
 	}
 	public void Home()
 	{
-		Loading.levelName= "MenuPage";
+		LoadingMenu.Levelname= "MenuPage";
 		
 		Application.LoadLevel("Loading");
 	}
