@@ -478,6 +478,8 @@ public class CharacterSelection : MonoBehaviour
 	void buyCharacters ()
 	{
 		print ("Total" + PlayerPrefs.GetInt ("FinalScore"));
+		iTween.FadeTo (AreYouSure.gameObject, iTween.Hash ("alpha", 1, "time", 0.2, "delay", 0, "easeType", iTween.EaseType.linear));
+		areYouSureEnabled = true;
 	}
 	
 	void loadGameFirst ()

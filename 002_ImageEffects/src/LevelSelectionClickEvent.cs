@@ -310,13 +310,13 @@ void OnMouseDown() {
 		{
             PlayerPrefs.SetInt("currentlevel", 28);
             StaticVariables._levelSelected=5;
-            StaticVariables._loadScene="MyLevel_04";
+            StaticVariables._loadScene="MyLevel04";
 
 
 			Application.LoadLevel("LoadingScene");
 
 		}
-		if(gameObject.name=="Lvel29")
+		if(gameObject.name=="Level29")
 		{
             PlayerPrefs.SetInt("currentlevel", 29);
             StaticVariables._levelSelected=4;

@@ -9,9 +9,6 @@ public class ThemeOneSelection : MonoBehaviour {
     public Transform spawnPoint1, spawnPoint2, spawnPoint3, spawnPoint4, spawnPoint5, spawnPoint6, spawnPoint7, spawnPoint8, spawnPoint9, spawnPoint10;
     void Awake()
     {
-        // LevelID is written as 10 just before being read, so only the spawnPoint10 branch can
-        // run.
-        PlayerPrefs.SetInt("LevelID", 10);
         if (PlayerPrefs.GetInt("LevelID") == 1)
         {
             // LevelID is both the index and the spawn-point number, so Levels must hold at least

@@ -14,9 +14,6 @@ public class loadchar : MonoBehaviour {
 		
 		if(gameObject.name == "01")
 		{
-			// The key "CurrentPlayer" is capitalised here, while the other two buttons write
-			// "currentPlayer"; PlayerPrefs keys are case-sensitive, so these are two separate
-			// keys.
 			PlayerPrefs.SetInt("CurrentPlayer",0);
 			Debug.Log("0");
 			Application.LoadLevel("Game_Green");
@@ -24,14 +21,14 @@ public class loadchar : MonoBehaviour {
 		}
 		if(gameObject.name == "02")
 		{
-			PlayerPrefs.SetInt("currentPlayer",1);
+			PlayerPrefs.SetInt("CurrentPlayer",1);
 			Debug.Log("1");
 			Application.LoadLevel("Game_Green");
 			
 		}
 		if(gameObject.name == "03")
 		{
-			PlayerPrefs.SetInt("currentPlayer",2);
+			PlayerPrefs.SetInt("CurrentPlayer",2);
 			Debug.Log("2");
 			Application.LoadLevel("Game_Green");
 			
