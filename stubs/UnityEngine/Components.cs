@@ -86,7 +86,7 @@ namespace UnityEngine
 				if (near <= far && near <= best)
 				{
 					best = near;
-					hitInfo = new RaycastHit { collider = c, distance = near };
+					hitInfo = new RaycastHit { collider = c };
 				}
 			}
 			return hitInfo.collider != null;

@@ -44,8 +44,6 @@ namespace UnityEngine
 			GameObject go = target as GameObject ?? ((Component)target).gameObject;
 			go.keepOnLoad = true;
 		}
-
-		public override string ToString() => name;
 	}
 
 	public sealed class GameObject : Object
@@ -162,7 +160,6 @@ namespace UnityEngine
 
 		public GameObject gameObject => go;
 		public Transform transform => go.transform;
-		public string tag { get => go.tag; set => go.tag = value; }
 		public override string name { get => go.name; set => go.name = value; }
 		public T GetComponent<T>() where T : class => go.GetComponent<T>();
 
@@ -216,7 +213,7 @@ namespace UnityEngine
 			set => localRotation = parentRaw == null ? value : Quaternion.Inverse(parentRaw.rotation) * value;
 		}
 
-		public Vector3 eulerAngles { get => rotation.eulerAngles; set => rotation = Quaternion.Euler(value); }
+		public Vector3 eulerAngles => rotation.eulerAngles;
 
 		/// <summary>Setting it keeps the world position and rotation.</summary>
 		public Transform parent
