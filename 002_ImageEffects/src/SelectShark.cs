@@ -18,19 +18,19 @@ public class SelectShark : MonoBehaviour {
 	public void rightMove()
 	{
 		if(place < 4)
-		{
-			place++;
-			iTween.MoveTo(sharks, iTween.Hash("x", -20 * place, "time", 0.5f, "easeType", iTween.EaseType.easeOutExpo));
-		}
+			Move(1);
 	}
 
 	public void leftMove()
 	{
 		if(place > 0)
-		{
-			place--;
-			iTween.MoveTo(sharks, iTween.Hash("x", -20 * place, "time", 0.5f, "easeType", iTween.EaseType.easeOutExpo));
-		}
+			Move(-1);
+	}
+
+	void Move(int by)
+	{
+		place += by;
+		iTween.MoveTo(sharks, iTween.Hash("x", -20 * place, "time", 0.5f, "easeType", iTween.EaseType.easeOutExpo));
 	}
 
 	/// <summary>

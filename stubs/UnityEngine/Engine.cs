@@ -89,18 +89,18 @@ namespace UnityEngine
 
 		static IEnumerable<MonoBehaviour> Behaviours()
 		{
-			foreach (MonoBehaviour b in scene.ToList().SelectMany(g => g.components.OfType<MonoBehaviour>()).ToList())
+			foreach (MonoBehaviour b in scene.SelectMany(g => g.components.OfType<MonoBehaviour>()).ToList())
 				if (b.enabled && !b.dead && b.gameObject.activeInHierarchy)
 					yield return b;
 		}
 
-		internal static IEnumerable<Collider> Colliders() =>
+		internal static List<Collider> Colliders() =>
 			scene.Where(g => g.activeInHierarchy).SelectMany(g => g.components.OfType<Collider>()).Where(c => !c.dead).ToList();
 
 		/// <summary>Enter when two boxes start to overlap, exit when they part.</summary>
 		static void Contacts()
 		{
-			var live = Colliders().ToList();
+			var live = Colliders();
 			var now = new HashSet<(Collider, Collider)>();
 			for (int i = 0; i < live.Count; i++)
 				for (int j = i + 1; j < live.Count; j++)
