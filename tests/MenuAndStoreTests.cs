@@ -324,7 +324,7 @@ public class MenuAndStoreTests : SceneTest
 		path.nodes.Add(new Vector3(10, 0, 10));
 		CameraMenu cam = Obj("Camera").AddComponent<CameraMenu>();
 		cam._endCameraRotation = Obj("EndView").transform;
-		cam._endCameraRotation.rotation = Quaternion.Euler(90, 0, 0);
+		cam._endCameraRotation.rotation = Quaternion.Euler(10, 145, 0);
 		Engine.Run(1.4f);
 		Assert.Equal(Quaternion.identity, cam.transform.rotation);
 		Engine.Run(0.2f);
@@ -333,23 +333,27 @@ public class MenuAndStoreTests : SceneTest
 		Assert.InRange(Vector3.Distance(new Vector3(0, 0, 10), cam.transform.position), 0, 0.5f);
 		Engine.Run(5.1f);
 		Assert.Equal(new Vector3(10, 0, 10), cam.transform.position);
+		Engine.Run(1.4f);
+		Near(10, cam.transform.eulerAngles.x);
+		Near(145, cam.transform.eulerAngles.y);
+		Near(0, cam.transform.eulerAngles.z);
 	}
 
 	[Fact]
 	public void ArrowButtonsShiftTheCameraOnlyWhileHeldOverThem()
 	{
 		CameraShift cam = Obj("Camera").AddComponent<CameraShift>();
-		cam.btn_Up = Obj("Up").AddComponent<GUITexture>();
-		cam.btn_Up.pixelInset = new Rect(0, 0, 100, 100);
-		cam.btn_Down = Obj("Down").AddComponent<GUITexture>();
-		cam.btn_Down.pixelInset = new Rect(0, 200, 100, 100);
-		Input.mousePosition = new Vector3(50, 50, 0);
+		cam.btn_Up = Obj("Up", 0.5f, 0.9f).AddComponent<GUITexture>();
+		cam.btn_Up.pixelInset = new Rect(-40, -40, 80, 80);
+		cam.btn_Down = Obj("Down", 0.5f, 0.1f).AddComponent<GUITexture>();
+		cam.btn_Down.pixelInset = new Rect(-40, -40, 80, 80);
+		Input.mousePosition = new Vector3(610, 678, 0);
 		Engine.Run(1);
 		Assert.Equal(0f, cam.transform.position.y);
 		Input.SetMouseButton(0, true);
 		Engine.Run(1);
 		Near(10, cam.transform.position.y, 0.05f);
-		Input.mousePosition = new Vector3(50, 250, 0);
+		Input.mousePosition = new Vector3(610, 40, 0);
 		Engine.Run(0.5f);
 		Near(5, cam.transform.position.y, 0.05f);
 		Input.mousePosition = new Vector3(500, 500, 0);
@@ -369,9 +373,13 @@ public class MenuAndStoreTests : SceneTest
 		Engine.Step();
 		Near(17.78f, background.transform.localScale.x);
 		Near(17.78f, background.transform.localScale.y);
+		background.GetComponent<SpriteRenderer>().sprite = new Sprite { bounds = new Bounds { size = new Vector3(2, 1, 0) } };
+		Engine.Step();
+		Near(20, background.transform.localScale.x);
+		Near(10, background.transform.localScale.y);
 		fill.KeepAspectRatio = false;
 		Engine.Step();
-		Near(17.78f, background.transform.localScale.x);
+		Near(8.89f, background.transform.localScale.x);
 		Near(10, background.transform.localScale.y);
 	}
 }

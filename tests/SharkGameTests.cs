@@ -16,6 +16,8 @@ public class SharkGameTests : SceneTest
 		MainCamera();
 		GameObject surface = Button<Onbtnclick>("surfacebtn");
 		Click(surface);
+		Engine.Run(0.06f);
+		Click(surface);
 		Assert.NotEqual(Vector3.one, surface.transform.localScale);
 		Level("");
 		Engine.Run(0.2f);
@@ -316,6 +318,9 @@ public class SharkGameTests : SceneTest
 			fish.enabled = false;
 		body.transform.position = school.transform.position + new Vector3(0, 10, 0);
 		Engine.Step();
+		float x = school.transform.position.x;
+		Engine.Run(0.2f);
+		Near(x + 2, school.transform.position.x, 0.25f);
 		Assert.All(school._visibleFish, f => Assert.False(f.enabled));
 		body.transform.position = school.transform.position + new Vector3(0, 15, 0);
 		Engine.Step();

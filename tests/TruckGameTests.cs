@@ -231,10 +231,11 @@ public class TruckGameTests : SceneTest
 	public void FailObjectsTakeALifeEachAndTheLastFails()
 	{
 		GameObject walker = Street("fail", out GameObject truck);
+		GameObject[] hearts = { GameObject.Find("Heart1"), GameObject.Find("Heart2"), GameObject.Find("Heart3") };
 		for (int health = 2; health >= 0; health--)
 		{
 			Strike(truck, walker);
-			Assert.False(GameObject.Find("Heart" + (3 - health)));
+			Assert.False(hearts[2 - health].activeSelf);
 			Assert.Equal(health == 0 ? 3 : health, PlayerPrefs.GetInt("health"));
 			if (health == 0)
 				break;

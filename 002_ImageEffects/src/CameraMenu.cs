@@ -19,11 +19,9 @@ public class CameraMenu : MonoBehaviour {
 	
 	void CameraRotate()
 	{
-		// The components are read from a quaternion, not from Euler angles, and x is passed for
-		// all three axes.
-		iTween.RotateTo(gameObject,iTween.Hash("x",_endCameraRotation.rotation.x,
-		                                       "y",_endCameraRotation.rotation.x,
-		                                       "z",_endCameraRotation.rotation.x,
+		iTween.RotateTo(gameObject,iTween.Hash("x",_endCameraRotation.eulerAngles.x,
+		                                       "y",_endCameraRotation.eulerAngles.y,
+		                                       "z",_endCameraRotation.eulerAngles.z,
 		                                       "time",10,
 		                                       "easetype",iTween.EaseType.easeOutSine));
 	}

@@ -320,7 +320,6 @@ void OnMouseDown() {
 		{
             PlayerPrefs.SetInt("currentlevel", 29);
             StaticVariables._levelSelected=4;
-            // From this branch on, some levels also open MyLevel03 and MyLevel04.
             StaticVariables._loadScene="MyLevel03";
 
 

@@ -2,7 +2,7 @@
 // library's source. Each call adds to the object an iTween component that runs on Time.deltaTime:
 // it waits "delay", then moves linearly over "time" (default 1 s), or distance / "speed", ends on
 // the exact end value, sends "oncomplete" to "oncompletetarget" (default the object) and goes.
-// The ease types are accepted and ignored.
+// The ease types are accepted and ignored. A new tween of a kind ends the running one of that kind.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -98,7 +98,20 @@ public class iTween : MonoBehaviour
 		tween.args = args;
 		tween.delay = Number(args, "delay", 0);
 		tween.time = Number(args, "time", 1);
+		if (tween.delay <= 0)
+			EndRunning(target, kind);
 		return tween;
+	}
+
+	/// <summary>A new tween of a kind ends the running one before it moves again; a punch first goes back to its scale.</summary>
+	static void EndRunning(GameObject target, string kind)
+	{
+		foreach (iTween running in target.components.OfType<iTween>().Where(t => t.kind == kind && t.step != null).ToList())
+		{
+			if (kind == "punch")
+				running.step(1);
+			End(target, t => t == running);
+		}
 	}
 
 	static void Vector(GameObject target, Hashtable args, string kind, Func<Vector3, Vector3> end)
@@ -192,7 +205,7 @@ public class iTween : MonoBehaviour
 		{
 			if (elapsed < delay)
 				return;
-			End(gameObject, other => other != this && other.kind == kind && other.step != null);
+			EndRunning(gameObject, kind);
 			step = begin();
 		}
 		float p = time <= 0 ? 1 : Mathf.Clamp01((elapsed - delay) / time);

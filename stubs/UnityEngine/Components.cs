@@ -127,7 +127,9 @@ namespace UnityEngine
 	public class GUITexture : Behaviour
 	{
 		public Rect pixelInset;
-		public Rect GetScreenRect() => pixelInset;
+		/// <summary>The transform's x and y (0 to 1 of the screen) times the screen's size, plus pixelInset.</summary>
+		public Rect GetScreenRect() => new Rect(transform.position.x * Screen.width + pixelInset.x,
+			transform.position.y * Screen.height + pixelInset.y, pixelInset.width, pixelInset.height);
 	}
 
 	public class ParticleSystem : Component
@@ -150,7 +152,8 @@ namespace UnityEngine
 
 	public class Sprite : Object
 	{
-		public Bounds bounds => new Bounds { size = new Vector3(1, 1, 0) };
+		/// <summary>1 × 1 unless the host sets another size.</summary>
+		public Bounds bounds = new Bounds { size = new Vector3(1, 1, 0) };
 	}
 
 	public class AudioClip : Object { }
