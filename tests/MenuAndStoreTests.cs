@@ -375,7 +375,7 @@ public class MenuAndStoreTests : SceneTest
 		Near(17.78f, background.transform.localScale.y);
 		background.GetComponent<SpriteRenderer>().sprite = new Sprite { bounds = new Bounds { size = new Vector3(2, 1, 0) } };
 		Engine.Step();
-		Near(20, background.transform.localScale.x);
+		Near(10, background.transform.localScale.x);
 		Near(10, background.transform.localScale.y);
 		fill.KeepAspectRatio = false;
 		Engine.Step();

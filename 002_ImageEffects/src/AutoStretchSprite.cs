@@ -27,20 +27,16 @@ public class AutoStretchSprite : MonoBehaviour {
 
 
         if (keepAspect) {
-            Vector2 ratio = new Vector2(
-                xx / yy,
-                yy / xx
-            );
             // Fill mode: scale by the larger ratio so the sprite covers the whole view and
             // overflows one axis. E.g. view 20x10 units, sprite 4x4: 5 > 2.5, so both axes scale
             // 5.
             if ((screenOriznt / xx) > (screenOrthori / yy)) {
                 rescale.x = (screenOriznt / xx);
-                rescale.y = rescale.x * ratio.y;
+                rescale.y = rescale.x;
             }
             else {
                 rescale.y = (screenOrthori / yy);
-                rescale.x = rescale.y * ratio.x;
+                rescale.x = rescale.y;
             }
 
 
