@@ -194,13 +194,16 @@ public class RunnerTests : SceneTest
 	[Fact]
 	public void CarouselGoesBackAndStopsAtBothEnds()
 	{
-		GameObject chars = Carousel(out GameObject right, out GameObject left, out _);
-		chars.transform.position = new Vector3(-29.5f, 0, 0);
+		GameObject chars = Carousel(out GameObject right, out GameObject left, out OnBtnClickNew arrow);
+		chars.transform.position = new Vector3(-16.5f, 0, 0);
+		ClickAndWait(right);
 		ClickAndWait(left);
 		Assert.Equal(-16.5f, chars.transform.position.x);
 		ClickAndWait(left);
 		ClickAndWait(left);
 		Assert.Equal(0f, chars.transform.position.x);
+		Assert.Equal("Play", arrow.PlayButton.GetComponent<SpriteRenderer>().sprite.name);
+		Assert.False(arrow.costBg.activeSelf);
 		chars.transform.position = new Vector3(-121.5f, 0, 0);
 		ClickAndWait(right);
 		Assert.Equal(-121.5f, chars.transform.position.x);
@@ -271,6 +274,8 @@ public class RunnerTests : SceneTest
 		Engine.Run(0.16f);
 		Assert.False(copy);
 		Assert.Equal(1, PlayerPrefs.GetInt("FinalScore"));
+		Engine.Run(2.1f);
+		Assert.Equal(2, PlayerPrefs.GetInt("FinalScore"));
 	}
 
 	[Fact]

@@ -208,18 +208,22 @@ public class SharkGameTests : SceneTest
 		Assert.Equal("MyLevel00", StaticVariables._loadScene);
 	}
 
-	[Fact]
-	public void LockedIslandOpensOnceUnlocked()
+	[Theory]
+	[InlineData("MyLevel01", 2, 2, "MyLevel01")]
+	[InlineData("MyLevel06", 7, 7, "MyLevel01")]
+	[InlineData("MyLevel07", 8, 7, "MyLevel03")]
+	public void LockedIslandOpensOnceUnlocked(string name, int level, int unlocked, string scene)
 	{
 		Islands();
-		GameObject island = GameObject.Find("MyLevel01");
+		GameObject island = GameObject.Find(name) ?? Box(name, 0, 3, 10);
+		PlayerPrefs.SetInt(SharkGameEnum._islandUnlocked, unlocked - 1);
 		Click(island);
 		Level("");
-		PlayerPrefs.SetInt(SharkGameEnum._islandUnlocked, 2);
+		PlayerPrefs.SetInt(SharkGameEnum._islandUnlocked, unlocked);
 		Click(island);
 		Level("LoadingScene");
-		Assert.Equal(2, StaticVariables._levelSelected);
-		Assert.Equal("MyLevel01", StaticVariables._loadScene);
+		Assert.Equal(level, StaticVariables._levelSelected);
+		Assert.Equal(scene, StaticVariables._loadScene);
 	}
 
 	[Fact]

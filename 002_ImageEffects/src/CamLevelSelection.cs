@@ -105,7 +105,7 @@ public class CamLevelSelection : MonoBehaviour {
 							print("Level" + StaticVariables._levelSelected);
 						}
 						
-						else if((hit.transform.name == "MyLevel01") &&  (PlayerPrefs.GetInt(SharkGameEnum._islandUnlocked) >= 6) ) 
+						else if((hit.transform.name == "MyLevel06") &&  (PlayerPrefs.GetInt(SharkGameEnum._islandUnlocked) >= 7) ) 
 						{
 							StaticVariables._levelSelected = 7;
 							StaticVariables._loadScene = "MyLevel01";
@@ -113,7 +113,7 @@ public class CamLevelSelection : MonoBehaviour {
 							print("Level" + StaticVariables._levelSelected);
 						}
 						
-						else if( (hit.transform.name == "MyLevel03") &&  (PlayerPrefs.GetInt(SharkGameEnum._islandUnlocked) >= 6) ) 
+						else if( (hit.transform.name == "MyLevel07") &&  (PlayerPrefs.GetInt(SharkGameEnum._islandUnlocked) >= 7) ) 
 						{
 							StaticVariables._levelSelected = 8;
 							StaticVariables._loadScene = "MyLevel03";

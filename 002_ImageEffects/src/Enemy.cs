@@ -40,9 +40,7 @@ public class Enemy : MonoBehaviour
     void Update()
     {
 
-        // transform.rotation.z is a quaternion component in the range -1 to 1, not an angle in
-        // degrees.
-        if (transform.rotation.z >= 20f)
+        if (transform.eulerAngles.z >= 20f)
         {
             transform.localRotation = Quaternion.Euler(0f, 0f, 0f);
         }

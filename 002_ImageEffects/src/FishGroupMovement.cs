@@ -170,8 +170,8 @@ public class FishGroupMovement : MonoBehaviour {
 			}
 		}
 		
-		// Runs every frame while all fish are hidden, so IniPosi restarts the swim each frame
-		// until the shark is far enough away.
+		// Runs every frame while all fish are hidden; the swim restarts once the shark is far
+		// enough away.
 		if(_visible == _fishes.Count)
 		{
 			BackInGame();
@@ -205,9 +205,9 @@ public class FishGroupMovement : MonoBehaviour {
 			{
 				_visibleFish[i].enabled = true;
 			}
-		}
 			
-		IniPosi();
+			IniPosi();
+		}
 	}
 
 	void OnTriggerEnter(Collider sharkAttack)

@@ -19,7 +19,7 @@ public class LeveSelection : MonoBehaviour
     /// </summary>
     public static LeveSelection mee;
     /// <summary>
-    /// Pages moved forward. It stays between 0 and 5, but only values 1 to 4 move the grid.
+    /// Pages moved forward, from 0 to 4.
     /// </summary>
     private int moveCount;
 
@@ -70,9 +70,8 @@ public class LeveSelection : MonoBehaviour
     {
         Debug.Log("MoveBack...");
 
-        // Each call advances one page and tweens LevelGroups[5] to that page's x. A fifth call
-        // only raises moveCount to 5.
-        if (moveCount < 5)
+        // Each call advances one page and tweens LevelGroups[5] to that page's x, up to page 4.
+        if (moveCount < 4)
         {
             moveCount++;
 

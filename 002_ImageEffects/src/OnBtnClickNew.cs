@@ -128,6 +128,7 @@ public class OnBtnClickNew : MonoBehaviour {
 						if(charist.transform.position.x == -16.5)
 						{
 							iTween.MoveTo(charist,iTween.Hash("x",0,"time",0.5f,"easeType",iTween.EaseType.easeInCubic));
+							PlayButton.gameObject.GetComponent<SpriteRenderer>().sprite = Resources.Load("Play",typeof(Sprite)) as Sprite;
 							costBg.gameObject.SetActive(false);
 						}
 						if (charist.transform.position.x == -29.5) 

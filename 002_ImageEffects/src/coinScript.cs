@@ -77,5 +77,6 @@ public class coinScript : MonoBehaviour {
 	void makeCoinTrue()
 	{
 		gameObject.SetActive (true);
+		boolea = false;
 	}
 }
