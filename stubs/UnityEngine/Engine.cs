@@ -246,7 +246,7 @@ namespace UnityEngine
 		public static void LogError(object message) => Console.WriteLine("Error: " + message);
 	}
 
-	/// <summary>Loads the file of that base name from 002_ImageEffects/Resources beside the program.</summary>
+	/// <summary>Loads the file of that base name from Resources beside the program.</summary>
 	public static class Resources
 	{
 		static readonly Dictionary<string, Object> loaded = new Dictionary<string, Object>();
@@ -255,7 +255,7 @@ namespace UnityEngine
 		{
 			if (!loaded.TryGetValue(path, out Object asset))
 			{
-				string dir = Path.Combine(AppContext.BaseDirectory, "002_ImageEffects", "Resources");
+				string dir = Path.Combine(AppContext.BaseDirectory, "Resources");
 				string file = Directory.Exists(dir) ? Directory.GetFiles(dir, "*", SearchOption.AllDirectories)
 					.FirstOrDefault(f => Path.GetFileNameWithoutExtension(f) == path) : null;
 				switch (Path.GetExtension(file))
