@@ -14,15 +14,15 @@ public class AutoStretchSprite : MonoBehaviour {
     }
 
     void Resize(bool keepAspect = false) {
-        SpriteRenderer SR = GetComponent<SpriteRenderer>();
+        SpriteRenderer spriteRenderer = GetComponent<SpriteRenderer>();
         // Reset before measuring so any earlier stretch is dropped and the next scale isn't
         // compounded.
         transform.localScale = new Vector3(1f, 1f, 1f);
-        float xx = SR.sprite.bounds.size.x;
-        float yy = SR.sprite.bounds.size.y;
-        float screenOrthori = Camera.main.orthographicSize * 2f;
+        float spriteWidth = spriteRenderer.sprite.bounds.size.x;
+        float spriteHeight = spriteRenderer.sprite.bounds.size.y;
+        float viewHeight = Camera.main.orthographicSize * 2f;
         // View width in world units; orthographicSize is half the view height.
-        float screenOriznt = screenOrthori / Screen.height * Screen.width;
+        float viewWidth = viewHeight / Screen.height * Screen.width;
         Vector3 rescale = new Vector3(1f, 1f, 1f);
 
 
@@ -30,19 +30,19 @@ public class AutoStretchSprite : MonoBehaviour {
             // Fill mode: scale by the larger ratio so the sprite covers the whole view and
             // overflows one axis. E.g. view 20x10 units, sprite 4x4: 5 > 2.5, so both axes scale
             // 5.
-            if ((screenOriznt / xx) > (screenOrthori / yy)) {
-                rescale.x = (screenOriznt / xx);
+            if ((viewWidth / spriteWidth) > (viewHeight / spriteHeight)) {
+                rescale.x = (viewWidth / spriteWidth);
                 rescale.y = rescale.x;
             }
             else {
-                rescale.y = (screenOrthori / yy);
+                rescale.y = (viewHeight / spriteHeight);
                 rescale.x = rescale.y;
             }
 
 
         } else {
-            rescale.x = screenOriznt / xx;
-            rescale.y = screenOrthori / yy;
+            rescale.x = viewWidth / spriteWidth;
+            rescale.y = viewHeight / spriteHeight;
         }
 
         transform.localScale = rescale;

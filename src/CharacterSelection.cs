@@ -99,7 +99,7 @@ public class CharacterSelection : MonoBehaviour
 	/// <summary>
 	/// The tweened value is ignored, and each update copies the stored coin string.
 	/// </summary>
-	void yourScoreTween1 (int aa1)
+	void yourScoreTween1 (int value)
 	{
 		totalCoins.text = RCGGameController.coinsPlayerPrefs;
 	}

@@ -29,11 +29,11 @@ public class FishGroupMovement : MonoBehaviour {
 	void Start () {
 		_playShark = GameObject.FindGameObjectWithTag("PlayerBody");
 		var tempFishNum = transform.childCount;
-		// Sized from the child count before SmallFishCount fills it, so the two arrays line up by
+		// Sized from the child count before CollectFishes fills it, so the two arrays line up by
 		// child index.
 		_visibleFish = new SkinnedMeshRenderer[tempFishNum];
 		
-		SmallFishCount();
+		CollectFishes();
 		IniPosi();
 	}
 	
@@ -137,7 +137,7 @@ public class FishGroupMovement : MonoBehaviour {
 		_sharkAttack = false;
 	}
 	
-	void SmallFishCount()
+	void CollectFishes()
 	{
 		foreach (Transform child in transform)
 		{
@@ -160,19 +160,19 @@ public class FishGroupMovement : MonoBehaviour {
 	
 	void CheckFishes()
 	{		
-		int _visible = 0;
+		int hidden = 0;
 		
 		for (int i = 0; i < _fishes.Count; i++)
 		{
 			if(_visibleFish[i].enabled == false)
 			{
-				_visible++;
+				hidden++;
 			}
 		}
 		
 		// Runs every frame while all fish are hidden; the swim restarts once the shark is far
 		// enough away.
-		if(_visible == _fishes.Count)
+		if(hidden == _fishes.Count)
 		{
 			BackInGame();
 		}
@@ -181,13 +181,13 @@ public class FishGroupMovement : MonoBehaviour {
 	
 	void GatherBack()
 	{
-		int visibleFish = 0;
+		int index = 0;
 		
 		foreach (Transform child in transform)
 		{
 			// This is a single lerp step, not a full return to the saved positions.
-			child.transform.localPosition = Vector3.Lerp(child.transform.localPosition,new Vector3(_iniPosiVector[visibleFish].x,_iniPosiVector[visibleFish].y,_iniPosiVector[visibleFish].z),Time.deltaTime * 2.0f);
-			visibleFish++;
+			child.transform.localPosition = Vector3.Lerp(child.transform.localPosition,new Vector3(_iniPosiVector[index].x,_iniPosiVector[index].y,_iniPosiVector[index].z),Time.deltaTime * 2.0f);
+			index++;
 		}
 		
 		Invoke("IniPosi",2);
@@ -210,9 +210,9 @@ public class FishGroupMovement : MonoBehaviour {
 		}
 	}
 
-	void OnTriggerEnter(Collider sharkAttack)
+	void OnTriggerEnter(Collider other)
 	{
-		if(sharkAttack.gameObject.tag == "Player" && _sharkAttack == false)
+		if(other.gameObject.tag == "Player" && _sharkAttack == false)
 		{
 			// Stops the swim tweens so they do not fight the scatter.
 			iTween.Stop(gameObject);

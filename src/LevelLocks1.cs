@@ -7,10 +7,10 @@ public class LevelLocks1 : MonoBehaviour {
 		if (!PlayerPrefs.HasKey ("TotalLevelsUnlocked")) {
 				PlayerPrefs.SetInt("TotalLevelsUnlocked",1);		
 		}
-		int Y = PlayerPrefs.GetInt ("TotalLevelsUnlocked");
+		int unlockedLevels = PlayerPrefs.GetInt ("TotalLevelsUnlocked");
 		for(int m=11;m<=20;m++){		
-		GameObject Lock = GameObject.Find("Lock"+m);
-		if(Y>=m){Lock.SetActive(false);}
+		GameObject levelLock = GameObject.Find("Lock"+m);
+		if(unlockedLevels>=m){levelLock.SetActive(false);}
 		}
 	}
 	

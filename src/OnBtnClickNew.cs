@@ -39,15 +39,15 @@ public class OnBtnClickNew : MonoBehaviour {
 				{
 					Debug.Log("right...");
 				
-					GameObject charactr = GameObject.Find("chars");   
+					GameObject chars = GameObject.Find("chars");   
 						// Exact float comparison: a press while a tween is still running matches
 						// no stop, so nothing moves until the row settles on one of the listed x
 						// positions.
-						if(charactr.transform.position.x == 0)
+						if(chars.transform.position.x == 0)
 						{
 							// Leaving the first stop shows Play and hides the price, although the
 							// row is moving toward a priced stop.
-							iTween.MoveTo(charactr,iTween.Hash("x",-16.5,"time",0.5f,"easeType",iTween.EaseType.easeInCubic));
+							iTween.MoveTo(chars,iTween.Hash("x",-16.5,"time",0.5f,"easeType",iTween.EaseType.easeInCubic));
 							PlayButton.gameObject.GetComponent<SpriteRenderer>().sprite = Resources.Load("Play",typeof(Sprite)) as Sprite;
 							costBg.gameObject.SetActive(false);
 						}
@@ -63,55 +63,55 @@ public class OnBtnClickNew : MonoBehaviour {
 						// These checks run one after another on the position read at press time,
 						// and MoveTo starts a tween instead of jumping, so one press advances only
 						// one stop.
-						if (charactr.transform.position.x == -16.5) 
+						if (chars.transform.position.x == -16.5) 
 						{
-							iTween.MoveTo(charactr,iTween.Hash("x",-29.5,"time",0.5f,"easeType",iTween.EaseType.easeInCubic));
+							iTween.MoveTo(chars,iTween.Hash("x",-29.5,"time",0.5f,"easeType",iTween.EaseType.easeInCubic));
 							costBg.gameObject.SetActive(true);
 							
 						}
-						if (charactr.transform.position.x == -29.5) 
+						if (chars.transform.position.x == -29.5) 
 						{
-							iTween.MoveTo(charactr,iTween.Hash("x",-43.5,"time",0.5f,"easeType",iTween.EaseType.easeInCubic));
+							iTween.MoveTo(chars,iTween.Hash("x",-43.5,"time",0.5f,"easeType",iTween.EaseType.easeInCubic));
 							costBg.gameObject.SetActive(true);
 							
 						}
-						if (charactr.transform.position.x == -43.5) 
+						if (chars.transform.position.x == -43.5) 
 						{
-							iTween.MoveTo(charactr,iTween.Hash("x",-56.5,"time",0.5f,"easeType",iTween.EaseType.easeInCubic));
+							iTween.MoveTo(chars,iTween.Hash("x",-56.5,"time",0.5f,"easeType",iTween.EaseType.easeInCubic));
 							costBg.gameObject.SetActive(true);
 							
 						}
-						if (charactr.transform.position.x == -56.5) 
+						if (chars.transform.position.x == -56.5) 
 						{
-							iTween.MoveTo(charactr,iTween.Hash("x",-69.5,"time",0.5f,"easeType",iTween.EaseType.easeInCubic));
+							iTween.MoveTo(chars,iTween.Hash("x",-69.5,"time",0.5f,"easeType",iTween.EaseType.easeInCubic));
 							
 							
 						}
-						if (charactr.transform.position.x == -69.5) 
+						if (chars.transform.position.x == -69.5) 
 						{
-							iTween.MoveTo(charactr,iTween.Hash("x",-82.5,"time",0.5f,"easeType",iTween.EaseType.easeInCubic));
+							iTween.MoveTo(chars,iTween.Hash("x",-82.5,"time",0.5f,"easeType",iTween.EaseType.easeInCubic));
 							
 							
 						}
-					if (charactr.transform.position.x == -82.5) 
+					if (chars.transform.position.x == -82.5) 
 						{
-							iTween.MoveTo(charactr,iTween.Hash("x",-95.5,"time",0.5f,"easeType",iTween.EaseType.easeInCubic));
+							iTween.MoveTo(chars,iTween.Hash("x",-95.5,"time",0.5f,"easeType",iTween.EaseType.easeInCubic));
 							
 							
 							
 						}
-					if (charactr.transform.position.x == -95.5) 
+					if (chars.transform.position.x == -95.5) 
 						{
-						iTween.MoveTo(charactr,iTween.Hash("x",-108.5,"time",0.5f,"easeType",iTween.EaseType.easeInCubic));
+						iTween.MoveTo(chars,iTween.Hash("x",-108.5,"time",0.5f,"easeType",iTween.EaseType.easeInCubic));
 							
 							
 						}
 
 					// -121.5 is the last stop; a right press there matches nothing and the row
 					// stays put.
-					if (charactr.transform.position.x == -108.5) 
+					if (chars.transform.position.x == -108.5) 
 						{
-						iTween.MoveTo(charactr,iTween.Hash("x",-121.5,"time",0.5f,"easeType",iTween.EaseType.easeInCubic));
+						iTween.MoveTo(chars,iTween.Hash("x",-121.5,"time",0.5f,"easeType",iTween.EaseType.easeInCubic));
 						
 							
 						}
@@ -121,55 +121,55 @@ public class OnBtnClickNew : MonoBehaviour {
 				{
 					Debug.Log("left...");
 				
-					GameObject charist = GameObject.Find("chars");   
+					GameObject chars = GameObject.Find("chars");   
 				
 						// Mirror of the right-arrow chain; a left press at x = 0 matches nothing,
 						// so 0 is the left end.
-						if(charist.transform.position.x == -16.5)
+						if(chars.transform.position.x == -16.5)
 						{
-							iTween.MoveTo(charist,iTween.Hash("x",0,"time",0.5f,"easeType",iTween.EaseType.easeInCubic));
+							iTween.MoveTo(chars,iTween.Hash("x",0,"time",0.5f,"easeType",iTween.EaseType.easeInCubic));
 							PlayButton.gameObject.GetComponent<SpriteRenderer>().sprite = Resources.Load("Play",typeof(Sprite)) as Sprite;
 							costBg.gameObject.SetActive(false);
 						}
-						if (charist.transform.position.x == -29.5) 
+						if (chars.transform.position.x == -29.5) 
 						{
-						iTween.MoveTo(charist,iTween.Hash("x",-16.5,"time",0.5f,"easeType",iTween.EaseType.easeInCubic));
+						iTween.MoveTo(chars,iTween.Hash("x",-16.5,"time",0.5f,"easeType",iTween.EaseType.easeInCubic));
 							
 						}
-						if (charist.transform.position.x == -43.5) 
+						if (chars.transform.position.x == -43.5) 
 						{
-						iTween.MoveTo(charist,iTween.Hash("x",-29.5,"time",0.5f,"easeType",iTween.EaseType.easeInCubic));
+						iTween.MoveTo(chars,iTween.Hash("x",-29.5,"time",0.5f,"easeType",iTween.EaseType.easeInCubic));
 							
 						}
-						if (charist.transform.position.x == -56.5) 
+						if (chars.transform.position.x == -56.5) 
 						{
-						iTween.MoveTo(charist,iTween.Hash("x",-43.5,"time",0.5f,"easeType",iTween.EaseType.easeInCubic));
+						iTween.MoveTo(chars,iTween.Hash("x",-43.5,"time",0.5f,"easeType",iTween.EaseType.easeInCubic));
 							
 						}
-						if (charist.transform.position.x == -69.5) 
+						if (chars.transform.position.x == -69.5) 
 						{
-						iTween.MoveTo(charist,iTween.Hash("x",-56.5,"time",0.5f,"easeType",iTween.EaseType.easeInCubic));
+						iTween.MoveTo(chars,iTween.Hash("x",-56.5,"time",0.5f,"easeType",iTween.EaseType.easeInCubic));
 							
 						}
-						if (charist.transform.position.x == -82.5) 
+						if (chars.transform.position.x == -82.5) 
 						{
-						iTween.MoveTo(charist,iTween.Hash("x",-69.5,"time",0.5f,"easeType",iTween.EaseType.easeInCubic));
+						iTween.MoveTo(chars,iTween.Hash("x",-69.5,"time",0.5f,"easeType",iTween.EaseType.easeInCubic));
 							
 						}
-						if (charist.transform.position.x == -95.5) 
+						if (chars.transform.position.x == -95.5) 
 						{
-							iTween.MoveTo(charist,iTween.Hash("x",-82.5,"time",0.5f,"easeType",iTween.EaseType.easeInCubic));
+							iTween.MoveTo(chars,iTween.Hash("x",-82.5,"time",0.5f,"easeType",iTween.EaseType.easeInCubic));
 
 						}
 
-						if (charist.transform.position.x == -108.5) 
+						if (chars.transform.position.x == -108.5) 
 						{
-							iTween.MoveTo(charist,iTween.Hash("x",-95.5,"time",0.5f,"easeType",iTween.EaseType.easeInCubic));
+							iTween.MoveTo(chars,iTween.Hash("x",-95.5,"time",0.5f,"easeType",iTween.EaseType.easeInCubic));
 
 						}
-						if (charist.transform.position.x == -121.5) 
+						if (chars.transform.position.x == -121.5) 
 						{
-							iTween.MoveTo(charist,iTween.Hash("x",-108.5,"time",0.5f,"easeType",iTween.EaseType.easeInCubic));
+							iTween.MoveTo(chars,iTween.Hash("x",-108.5,"time",0.5f,"easeType",iTween.EaseType.easeInCubic));
 						}
 						
 

@@ -14,10 +14,10 @@ public class cmplt : MonoBehaviour {
 	/// <summary>
 	/// Only a collider tagged "Cmpt" loads the settings scene; every other hit just logs.
 	/// </summary>
-	void OnCollisionEnter(Collision Cube)
+	void OnCollisionEnter(Collision collision)
 	{
 		Debug.Log("Error...");
-		if(Cube.gameObject.tag=="Cmpt")
+		if(collision.gameObject.tag=="Cmpt")
 		{
 			Application.LoadLevel("SettingsPage");
 		}

@@ -2,39 +2,39 @@ using UnityEngine;
 
 public class coinScript : MonoBehaviour {
 
-	int randNum;
+	int spinSpeed;
 
 	float range;
 
 	GameObject clone;
 
-	bool boolea;
+	bool copySent;
 	Transform player;
 
 	void Start()
 	{
-		boolea = false;
+		copySent = false;
 
 		player = GameObject.FindGameObjectWithTag ("Zombie").transform;
 	
 		// Max is exclusive: spin is 3, 4 or 5 degrees per frame.
-		randNum = Random.Range (3, 6);
+		spinSpeed = Random.Range (3, 6);
 
 	}
 	void Update () {
 
-		transform.Rotate (0, randNum, 0);	
+		transform.Rotate (0, spinSpeed, 0);	
 
 		if (player) {
 			range = Vector3.Distance(player.position, transform.position);
-			// Within 15 units while magnet is on; boolea stops a second flying copy.
-			if (PlayerScript.magnetEnabled && range < 15  && boolea == false) {
+			// Within 15 units while magnet is on; copySent stops a second flying copy.
+			if (PlayerScript.magnetEnabled && range < 15  && copySent == false) {
 
 				clone = Instantiate (Resources.Load ("CoinMagnet")) as GameObject;
 				clone.transform.position = transform.position;
 				clone.transform.rotation = transform.rotation;
 				clone.SetActive(true);
-				boolea = true;
+				copySent = true;
 
 				// Copy heads 2 units above the runner, but is destroyed after 0.25 s.
 				iTween.MoveTo (clone.gameObject, iTween.Hash ("x", player.position.x, "y", player.position.y+2, "z", player.position.z, "time", 1.8, "easetype", "easeOutQuint"));
@@ -55,8 +55,8 @@ public class coinScript : MonoBehaviour {
 	}
 
 
-	void OnTriggerEnter(Collider collT){
-		if (collT.gameObject.tag == "Zombie") {
+	void OnTriggerEnter(Collider other){
+		if (other.gameObject.tag == "Zombie") {
 
 			gameObject.SetActive (false);
 			Invoke ("makeCoinTrue", 2);
@@ -77,6 +77,6 @@ public class coinScript : MonoBehaviour {
 	void makeCoinTrue()
 	{
 		gameObject.SetActive (true);
-		boolea = false;
+		copySent = false;
 	}
 }

@@ -12,9 +12,9 @@ public class destroyCoinMagnet : MonoBehaviour {
 	/// <summary>
 	/// Flying copy removes itself once it touches the runner tagged Zombie.
 	/// </summary>
-	void OnTriggerEnter(Collider collT)
+	void OnTriggerEnter(Collider other)
 	{
-		if (collT.gameObject.tag == "Zombie") 
+		if (other.gameObject.tag == "Zombie") 
 		{
 			print ("........................");
 		Destroy (gameObject);

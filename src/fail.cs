@@ -13,14 +13,14 @@ public class fail : MonoBehaviour
 	void Update()
 	{
 	}
-	void OnCollisionEnter(Collision abcd)
+	void OnCollisionEnter(Collision collision)
 	{
 		Debug.Log("Enter...");
 		// Hides the object hit, not this one, when its tag is "fail".
-		if (abcd.gameObject.tag == "fail")
+		if (collision.gameObject.tag == "fail")
 		{
 			Debug.Log("Sucsess...");
-			abcd.gameObject.SetActive(false);
+			collision.gameObject.SetActive(false);
 		}
 	}
 }
