@@ -19,10 +19,10 @@ public class CameraShift : MonoBehaviour {
 		if(Input.GetMouseButton(0))
 		{
 		if(btn_Up.GetScreenRect().Contains(Input.mousePosition))
-			{gameObject.transform.position += new Vector3(0,1,0) * Time.deltaTime * (float)_speed;}
+			{gameObject.transform.position += new Vector3(0,1,0) * Time.deltaTime * _speed;}
 		
 		if(btn_Down.GetScreenRect().Contains(Input.mousePosition))
-			{gameObject.transform.position -= new Vector3(0,1,0) * Time.deltaTime * (float)_speed;}
+			{gameObject.transform.position -= new Vector3(0,1,0) * Time.deltaTime * _speed;}
 		}
 	}
 }

@@ -25,10 +25,9 @@ public class CarDriving : MonoBehaviour {
 	// Update is called once per frame
 		void Update () 
 		{
-			Vector3 carEnd = mt_endPoint.position;
 			// Recomputed every frame so that moving the end point at runtime still changes where
 			// the return leg stops.
-			_startDist = Vector3.Distance(mv_startPoint,carEnd);
+			_startDist = Vector3.Distance(mv_startPoint,mt_endPoint.position);
 			CarDrive();
 		}
 
@@ -38,8 +37,6 @@ public class CarDriving : MonoBehaviour {
 			// mb_moveBack keeps it on the return leg.
 			if(Vector3.Distance(transform.position, mt_endPoint.position)>5f&&(!mb_moveBack))
 			{
-				Vector3 moveEnd = mt_endPoint.position;
-				moveEnd.y = transform.position.y;
 				transform.Translate(Vector3.right * Time.deltaTime * mf_carSpeed);
 	
 			}
@@ -50,8 +47,6 @@ public class CarDriving : MonoBehaviour {
 			// The car keeps moving while it is closer to the end than the start was; e.g. with
 			// start 40 units away it stops at 40 units.
 			if (Vector3.Distance(transform.position, mt_endPoint.position) < _startDist) {
-				Vector3 startPos = mv_startPoint;
-				startPos.y = transform.position.y;
 				transform.localRotation = Quaternion.Euler (0f, 0f, -90f);
 				transform.Translate (Vector3.right * Time.deltaTime * mf_carSpeed);
 			} else {

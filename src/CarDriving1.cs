@@ -24,10 +24,9 @@ public class CarDriving1 : MonoBehaviour {
 	// Update is called once per frame
 		void Update () 
 		{
-			Vector3 carEnd = mt_endPoint.position;
 			// Taken each frame from the current end point, so the return leg's stop distance
 			// follows that point if it moves.
-			_startDist = Vector3.Distance(mv_startPoint,carEnd);
+			_startDist = Vector3.Distance(mv_startPoint,mt_endPoint.position);
 			CarDrive();
 		}
 
@@ -37,8 +36,6 @@ public class CarDriving1 : MonoBehaviour {
 			// mb_moveBack is never cleared.
 			if(Vector3.Distance(transform.position, mt_endPoint.position)>5f&&(!mb_moveBack))
 			{
-				Vector3 moveEnd = mt_endPoint.position;
-				moveEnd.y = transform.position.y;
 				transform.Translate(Vector3.right * Time.deltaTime * mf_carSpeed);
 	
 			}
@@ -50,8 +47,6 @@ public class CarDriving1 : MonoBehaviour {
 			// 30-unit route stops 30 units out.
 			if (Vector3.Distance(transform.position, mt_endPoint.position) < _startDist) 
 			{
-				Vector3 startPos = mv_startPoint;
-				startPos.y = transform.position.y;
 				transform.localRotation = Quaternion.Euler (0f, 0f, 0f);
 				transform.Translate (Vector3.right * Time.deltaTime * mf_carSpeed);
 			} 

@@ -25,10 +25,9 @@ public class CarDriving2 : MonoBehaviour {
 	// Update is called once per frame
 		void Update () 
 		{
-			Vector3 carEnd = mt_endPoint.position;
 			// Taken each frame from the current end point, so a moved end point also moves where
 			// the return leg ends.
-			_startDist = Vector3.Distance(mv_startPoint,carEnd);
+			_startDist = Vector3.Distance(mv_startPoint,mt_endPoint.position);
 			CarDrive();
 		}
 
@@ -38,8 +37,6 @@ public class CarDriving2 : MonoBehaviour {
 			// from then on, so there is no second outward run.
 			if(Vector3.Distance(transform.position, mt_endPoint.position)>5f&&(!mb_moveBack))
 			{
-				Vector3 moveEnd = mt_endPoint.position;
-				moveEnd.y = transform.position.y;
 				transform.Translate(Vector3.right * Time.deltaTime * mf_carSpeed);
 	
 			}
@@ -51,8 +48,6 @@ public class CarDriving2 : MonoBehaviour {
 			// still.
 			if (Vector3.Distance(transform.position, mt_endPoint.position) < _startDist) 
 			{
-				Vector3 startPos = mv_startPoint;
-				startPos.y = transform.position.y;
 				transform.localRotation = Quaternion.Euler (-90f, 0f, 90f);
 				transform.Translate (Vector3.right * Time.deltaTime * mf_carSpeed);
 			} 

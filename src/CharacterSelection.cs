@@ -36,8 +36,7 @@ public class CharacterSelection : MonoBehaviour
 	{
 	
 		print ("FinalScore" + PlayerPrefs.GetInt ("FinalScore"));
-		var charID = PlayerPrefs.GetInt ("CharID");
-		print ("" + charID);
+		print ("" + PlayerPrefs.GetInt ("CharID"));
 		mee = this;
 
 		areYouSureEnabled = false;

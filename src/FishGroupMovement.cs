@@ -28,10 +28,9 @@ public class FishGroupMovement : MonoBehaviour {
 	// Use this for initialization
 	void Start () {
 		_playShark = GameObject.FindGameObjectWithTag("PlayerBody");
-		var tempFishNum = transform.childCount;
 		// Sized from the child count before CollectFishes fills it, so the two arrays line up by
 		// child index.
-		_visibleFish = new SkinnedMeshRenderer[tempFishNum];
+		_visibleFish = new SkinnedMeshRenderer[transform.childCount];
 		
 		CollectFishes();
 		IniPosi();
@@ -215,7 +214,6 @@ public class FishGroupMovement : MonoBehaviour {
 		if(other.gameObject.tag == "Player" && _sharkAttack == false)
 		{
 			// Stops the swim tweens so they do not fight the scatter.
-			iTween.Stop(gameObject);
 			iTween.Stop(gameObject);
 			RandomDirection();
 		}

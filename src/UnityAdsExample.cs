@@ -15,13 +15,11 @@ public class UnityAdsExample : MonoBehaviour {
 
     // Use this for initialization
     void Start () {
-        string gameId = null;
         // The Android id is always used, on iOS as well; iosGameId is never read.
-        gameId = androidGameId;
         // Initialize runs only when the platform supports ads and they are not yet initialized.
         if (Advertisement.isSupported && !Advertisement.isInitialized)
         {
-            Advertisement.Initialize(gameId, testMode);
+            Advertisement.Initialize(androidGameId, testMode);
         }
 
 

@@ -69,7 +69,7 @@ public class coinScript : MonoBehaviour {
 
 	void addingCoinTexture()
 	{
-		GUITexture obj = Instantiate (Resources.Load ("coinTextu")) as GUITexture;
+		Instantiate (Resources.Load ("coinTextu"));
 	
 		SmooothCamera.mee.increasingCoins ();
 	}
