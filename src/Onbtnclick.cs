@@ -3,7 +3,7 @@ using System.Collections.Generic;
 
 public class Onbtnclick : MonoBehaviour {
     int nextlevel;
-    string btnn;
+    string buttonName;
 	// Use this for initialization
 	void Start () {
 	
@@ -11,12 +11,13 @@ public class Onbtnclick : MonoBehaviour {
     
 	/// <summary>
 	/// The punch lasts 0.2 s, and its oncomplete calls OnMouseUpAsButtonkk on this object, so the
-	/// action runs after the animation. btnn is set in the same frame, before the tween completes.
+	/// action runs after the animation. buttonName is set in the same frame, before the tween
+	/// completes.
 	/// </summary>
 	void OnMouseDown()
 	{
 		iTween.PunchScale(gameObject,iTween.Hash("x",0.5,"y",0.5,"time",0.2,"islocal",true,"oncomplete","OnMouseUpAsButtonkk","OnCompleteTarget",gameObject));
-		btnn =gameObject.name;
+		buttonName =gameObject.name;
 
 	}
     static Dictionary<string, int> az = null;  
@@ -26,8 +27,8 @@ public class Onbtnclick : MonoBehaviour {
     void OnMouseUpAsButtonkk() {
 
 
-        print("btn====="+btnn);
-       switch (btnn)
+        print("btn====="+buttonName);
+       switch (buttonName)
         {
 		// kk_theme picks surface (1) or underwater (2) before the selection scene loads. playbtn
 		// loads the same scene without setting it, so the static keeps its earlier value.
@@ -97,31 +98,31 @@ public class Onbtnclick : MonoBehaviour {
              // Case strings must match the scene object names exactly, including spaces and
              // capitals.
              case "shark3":
-                SelectShark.obj.checkshark(btnn);
+                SelectShark.obj.checkshark(buttonName);
                 break;
              case "shark2":
-                 SelectShark.obj.checkshark(btnn);
+                 SelectShark.obj.checkshark(buttonName);
                  break;
              case "shark1":
-                 SelectShark.obj.checkshark(btnn);
+                 SelectShark.obj.checkshark(buttonName);
                  break;
              case "shark4":
-                 SelectShark.obj.checkshark(btnn);
+                 SelectShark.obj.checkshark(buttonName);
                  break;
              case "shark5":
-                 SelectShark.obj.checkshark(btnn);
+                 SelectShark.obj.checkshark(buttonName);
                  break;
             case "shark2buy":
-                 SelectShark.obj.buysharks(btnn);
+                 SelectShark.obj.buysharks(buttonName);
                      break;
              case "shark3buy":
-                    SelectShark.obj.buysharks(btnn);
+                    SelectShark.obj.buysharks(buttonName);
                     break;
             case "shark4buy":
-                    SelectShark.obj.buysharks(btnn);
+                    SelectShark.obj.buysharks(buttonName);
                     break;
             case "shark5buy":
-                    SelectShark.obj.buysharks(btnn);
+                    SelectShark.obj.buysharks(buttonName);
             break;			
 			 
         }
